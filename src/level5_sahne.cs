@@ -1,0 +1,73 @@
+using UnityEngine;
+
+public class level5_sahne : MonoBehaviour 
+{
+	
+	public string sahne;
+	
+	int level5,flag,say,say2;
+	float zaman;
+	
+	void Start () 
+	{
+		
+	}
+	
+
+	void OnMouseUp()
+	{
+		level5=2;
+		// Storing 2 lets ilk_level_sahneyukle remove level5_k, if all earlier levels are also 2.
+		PlayerPrefs.SetInt("level5",level5);
+		PlayerPrefs.Save();
+		flag=1;
+	}
+	
+	void OnMouseDown()
+	{
+		
+	}
+	
+	void Update () 
+	{
+		
+		if (Input.GetKeyDown (KeyCode.Escape)) 
+		{
+			
+			Application.Quit();
+			
+		}
+
+		if (flag==1) 
+		{
+			
+			zaman+=Time.deltaTime;
+			if (zaman>=0.5)
+			{
+				
+				Application.LoadLevel(sahne); 
+				
+			}
+			
+			
+			// Three frames up by 0.1, three down: net scale unchanged.
+			say++;
+			if (say<4) 
+			{
+				transform.localScale+=new Vector3(0.1f,0.1f,0);
+			}
+			
+			
+			else
+			{
+				say2++;
+				if (say2<4) {
+					transform.localScale-=new Vector3(0.1f,0.1f,0);
+				}
+			}
+			
+		}
+	
+		
+	}
+}
