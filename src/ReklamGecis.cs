@@ -54,4 +54,12 @@ public class ReklamGecis : MonoBehaviour
 
 	}
 
+	void OnDestroy () 
+	{
+
+		reklamObjesi.AdClosed -= YeniReklamAl;
+		reklamObjesi.Destroy();
+
+	}
+
 }

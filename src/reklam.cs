@@ -4,11 +4,13 @@ using GoogleMobileAds.Api;
 public class reklam : MonoBehaviour 
 {
 
+	private BannerView bannerView;
+
 	void Start () 
 	{
 	
 		// SmartBanner takes the screen width and sits at the bottom edge.
-		BannerView bannerView = new BannerView("YOUR_BANNER_AD_UNIT_ID",
+		bannerView = new BannerView("YOUR_BANNER_AD_UNIT_ID",
 		                            AdSize.SmartBanner, AdPosition.Bottom);
 		AdRequest request = new AdRequest.Builder().Build();
 
@@ -20,6 +22,13 @@ public class reklam : MonoBehaviour
 	void Update () 
 	{
 	
+	}
+
+	void OnDestroy () 
+	{
+
+		bannerView.Destroy();
+
 	}
 
 

@@ -20,7 +20,7 @@ namespace UnityEngine
         /// <summary>
         /// Calls Start once on each new script, then Update on every live script, then resumes the
         /// coroutines of the frames before. Returns the level loaded at the frame's end, when every
-        /// object is destroyed, or null.
+        /// object is destroyed and its scripts get OnDestroy, or null.
         /// </summary>
         public static string Frame(float deltaTime, params KeyCode[] keysDown)
         {
@@ -81,6 +81,7 @@ namespace UnityEngine
             {
                 Console.WriteLine("loaded level " + level);
                 Application.levelToLoad = null;
+                GameObject.all.ForEach(gameObject => gameObject.SendMessage("OnDestroy"));
                 GameObject.all.Clear();
                 coroutines.Clear();
             }

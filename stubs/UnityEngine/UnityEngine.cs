@@ -16,13 +16,14 @@ namespace UnityEngine
         public string name;
 
         /// <summary>
-        /// A destroyed GameObject is no longer found and its scripts stop.
+        /// A destroyed GameObject is no longer found, its scripts get OnDestroy and then stop.
         /// </summary>
         public static void Destroy(Object obj)
         {
             if (obj is GameObject gameObject && GameObject.all.Remove(gameObject))
             {
                 Console.WriteLine("destroyed " + gameObject.name);
+                gameObject.SendMessage("OnDestroy");
             }
         }
     }

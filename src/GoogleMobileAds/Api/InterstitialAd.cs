@@ -45,6 +45,14 @@ namespace GoogleMobileAds.Api
             client.ShowInterstitial();
         }
 
+        /// <summary>
+        /// Destroys the ad on the phone's ad client.
+        /// </summary>
+        public void Destroy()
+        {
+            client.DestroyInterstitial();
+        }
+
         void IAdListener.FireAdLoaded()
         {
         }
